@@ -1,0 +1,22 @@
+using EltaVio.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace EltaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+
+public class DivisionProfileOuterTabProvider : MouseMoveChangeImageTabBase
+{
+    public DivisionProfileOuterTabProvider()
+    {
+        // This TAG is shared with the inner variant.
+        TAG = "DivisionProfileTab";
+        DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+
+        BaseImagePath = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\";
+        // Outer sheathing uses the Tab2 layout pictures.
+        BaseImageName = "Sheathing_LayoutTree_Tab2";
+        SetDefaultImages();
+
+    }
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+}
