@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using EltaVio.GeometryAnalyzer.Models;
 using EltaVio.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
-using EltaVio.Revit.UnitUtilities;
 using EltaVio.Geometry;
 
 namespace EltaVio.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts

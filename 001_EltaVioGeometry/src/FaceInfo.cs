@@ -1,0 +1,9 @@
+namespace EltaVio.Geometry
+{
+    /// <summary>
+    /// One face of an element's geometry.
+    /// </summary>
+    public class FaceInfo
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using EltaVio.GeometryAnalyzer.Models;
+using EltaVio.Geometry;
+
+namespace EltaVio.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    /// <summary>
+    /// Collects the cuts that may apply to a parsed element, from its faces.
+    /// </summary>
+    public interface ICutsPrecollector
+    {
+        List<CutInfo> CollectPossibleCuts(IParsedElement parsedElement, List<FaceInfo> allFacesCur);
+    }
+}
