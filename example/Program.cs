@@ -14,6 +14,7 @@ namespace Example
         private static int Main(string[] args)
         {
             RegisterCore();
+            RegisterUtilities();
             if (args.Length == 0 || !Commands.TryGetValue(args[0], out var command))
             {
                 Console.WriteLine("commands: " + string.Join(", ", Commands.Keys.OrderBy(k => k)));

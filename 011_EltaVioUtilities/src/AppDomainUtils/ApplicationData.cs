@@ -249,11 +249,11 @@ namespace EltaVio.Utilities.AppDomainUtils
 
       if( ! Directory.Exists( combFolder ) )
       {
-        // The subfolders are built from FileName, not from Folder, so a missing Folder itself is
-        // created only as a side effect of these calls.
+        // The folder is made, then the subfolders FileName holds before its last part, the file.
+        Directory.CreateDirectory( Folder );
         var folders = FileName.Split( '\\' );
         var curFolder = Folder;
-        for( var i = 0; i <= folders.Length - 1; i++ )
+        for( var i = 0; i < folders.Length - 1; i++ )
         {
           curFolder = curFolder + @"\" + folders[i];
           if( ! Directory.Exists( curFolder ) )

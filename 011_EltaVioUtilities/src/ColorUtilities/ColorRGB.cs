@@ -84,9 +84,8 @@ namespace EltaVio.Utilities.ColorUtilities
 
         m = L + L - v;
         sv = (v - m) / v;
-        H *= 6.0;
-        // Hue 1.0 gives sextant 6, which no case handles, so the colour stays grey at L; callers
-        // should keep H below 1.
+        // Hue 1 wraps round to hue 0 (red), so the sextant stays within the cases below.
+        H = H * 6.0 % 6.0;
         sextant = (int)H;
         fract = H - sextant;
         vsf = v * sv * fract;
