@@ -15,6 +15,7 @@ namespace Example
         {
             RegisterCore();
             RegisterUtilities();
+            RegisterMui();
             if (args.Length == 0 || !Commands.TryGetValue(args[0], out var command))
             {
                 Console.WriteLine("commands: " + string.Join(", ", Commands.Keys.OrderBy(k => k)));
