@@ -16,6 +16,8 @@ namespace Example
             RegisterCore();
             RegisterUtilities();
             RegisterMui();
+            RegisterFramingTabs();
+            RegisterFramingTree();
             if (args.Length == 0 || !Commands.TryGetValue(args[0], out var command))
             {
                 Console.WriteLine("commands: " + string.Join(", ", Commands.Keys.OrderBy(k => k)));

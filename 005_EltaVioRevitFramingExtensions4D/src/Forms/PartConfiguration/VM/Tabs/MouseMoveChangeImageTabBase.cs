@@ -46,6 +46,13 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
     public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction)
     {
     }
+
+    /// <summary>
+    /// The can-add and can-remove checks decide whether the add and remove actions run.
+    /// </summary>
+    public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+    {
+    }
     #endregion
 
     #region Public Method

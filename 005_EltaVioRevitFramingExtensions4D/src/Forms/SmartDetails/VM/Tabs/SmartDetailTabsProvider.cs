@@ -1,5 +1,6 @@
 using EltaVio.CommonControls.UI.TreeConfiguration.Classes;
 using EltaVio.Revit.FramingExtensions4D.Classes.Utils;
+using EltaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using EltaVio.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Runtime.InteropServices;

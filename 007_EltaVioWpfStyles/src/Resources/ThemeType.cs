@@ -1,0 +1,7 @@
+namespace EltaVio.Wpf.Styles.Resources;
+
+public enum ThemeType
+{
+	Light,
+	Dark
+}
