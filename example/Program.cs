@@ -18,6 +18,7 @@ namespace Example
             RegisterMui();
             RegisterFramingTabs();
             RegisterFramingTree();
+            RegisterFramingData();
             if (args.Length == 0 || !Commands.TryGetValue(args[0], out var command))
             {
                 Console.WriteLine("commands: " + string.Join(", ", Commands.Keys.OrderBy(k => k)));

@@ -1,0 +1,13 @@
+namespace EltaVio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
+
+/// <summary>
+/// A framing type as a stored configuration records it.
+/// </summary>
+public class SerializedType
+{
+    public string TypeName { get; set; }
+    public string TypeFamilyName { get; set; }
+    public string TypeUID { get; set; }
+    public double Width { get; set; }
+    public double Depth { get; set; }
+}
