@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using EltaVio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using EltaVio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
+using EltaVio.Revit.FramingExtensions4D.Classes.Framing.Update;
 using EltaVio.Revit.FramingExtensions4D.Classes.WorkShop;
 using EltaVio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 using EltaVio.WorkshopDrawings.Assembly.Log;
@@ -54,6 +55,14 @@ namespace Tests
             Assert.False(missing.IsEqaulTo(new SerializedType { TypeFamilyName = "Stud", TypeName = "2x4", TypeUID = "u2" }));
             Assert.False(missing.IsEqaulTo((SerializedType)null));
             Assert.False(missing.IsEqaulTo((CommonTypeInfoBase)null));
+        }
+
+        [Fact]
+        public void EmptyValidatorAcceptsEveryCurve()
+        {
+            IOpeningCurveValidator validator = new EmptyValidator();
+            Assert.True(validator.IsCurveValidForFrame(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(0, 0, 1))));
+            Assert.True(validator.IsCurveValidForFrame(null));
         }
     }
 }
