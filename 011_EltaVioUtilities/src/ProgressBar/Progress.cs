@@ -2,14 +2,17 @@ namespace EltaVio.ProgressBar
 {
   public static class Progress
   {
-    private static bool _cancelButtonVisible = true;
+    /// <summary>
+    /// Whether progress windows offer a cancel button.
+    /// </summary>
+    public static bool CancelButtonVisible { get; private set; } = true;
 
     /// <summary>
     /// Progress shown from now on offers no cancel button.
     /// </summary>
     public static void HideCancelButton()
     {
-      _cancelButtonVisible = false;
+      CancelButtonVisible = false;
     }
   }
 }
