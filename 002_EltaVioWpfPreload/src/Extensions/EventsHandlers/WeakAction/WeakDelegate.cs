@@ -27,11 +27,6 @@ namespace EltaVio.Wpf.Extensions.EventsHandlers.WeakAction
         }
 
         /// <summary>
-        /// False once the target has been collected.
-        /// </summary>
-        public bool IsAlive => _staticDelegate != null || _target.IsAlive;
-
-        /// <summary>
         /// Calls the delegate; when its target is gone, nothing is called and the result is null.
         /// </summary>
         protected object Invoke(params object[] arguments)
