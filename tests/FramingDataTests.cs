@@ -48,6 +48,16 @@ namespace Tests
         }
 
         [Fact]
+        public void NamingThatThrowsIsLoggedAndReportedAsFailed()
+        {
+            AssemblyErrorLoger.Items.Clear();
+            var view = NewView(new Document());
+            Assert.False(new ViewConfigItem().SetViewName(view, null, "A-", true));
+            Assert.Equal("New view", view.Name);
+            Assert.Contains("\"A-\"", Assert.Single(AssemblyErrorLoger.Items).Message);
+        }
+
+        [Fact]
         public void MissingTypeMatchesOnFamilyTypeAndUidButNotOnSize()
         {
             var missing = new OriginalTypeInfoNotFoundInCurrentProject("Stud", "2x4", "u1", 1.5, 3.5);

@@ -43,7 +43,7 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms
             get => _wallFraming;
             set => _wallFraming = value;
         }
-        private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png");
+        private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", "WindowFraming");
         public TreeNodeInfoVM WindowFraming
         {
             get => _windowFraming;

@@ -661,7 +661,7 @@ namespace EltaVio.Utilities.AppDomainUtils
           return Serializer.DeserializeXml( oSerializationClass, fileName, false, false );
         }
       }
-      catch( Exception )
+      catch( Exception ) when( catchExceptions )
       {
         return null;
       }

@@ -10,8 +10,8 @@ namespace EltaVio.Revit.FramingExtensions4D.Classes.WorkShop
     public class ViewConfigItem
     {
         /// <summary>
-        /// Sets view name to prefix + name; returns false only when the name finally on the view
-        /// differs from prefix + name.
+        /// Sets view name to prefix + name; returns false when the name finally on the view differs
+        /// from prefix + name, or when naming throws.
         /// </summary>
         public bool SetViewName(View view,
                                 string name,
@@ -92,11 +92,19 @@ namespace EltaVio.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch 
             { 
-               //Do nothing
+                // The name could not be set
+                if (addErrorsToLog)
+                {
+                    AssemblyErrorLoger.Log(ReportItemType.Error, view,
+                         String.Format(Resources.ML.SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed),
+                        viewNamePrefix + name));
+                }
+
+                return false;
             }
 
-            // Also reached for a null view, a blank prefix + name, or a swallowed exception, so
-            // true does not prove the name was set.
+            // Also reached for a null view or a blank prefix + name, so true does not prove the name
+            // was set.
             return true;
         }
     }

@@ -38,6 +38,7 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             _title = title;
             Preloader.Load();
             InitializeComponent();
+            _title ??= Title;
             DataContext = viewModel;
             SizeChanged += OnWindowSizeChanged;
             SourceInitialized += OnSourceInitialized;
@@ -139,8 +140,8 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
                 Width = _widthCollapsed;
                 var image = ((Button)sender).Content as XamlImage;
                 image.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
-                // The title is cleared while collapsed and restored from the constructor value on
-                // expand.
+                // The title is cleared while collapsed and restored on expand from the constructor
+                // value, or the window's own title when none was passed.
                 Title = "";
             }
         }
