@@ -9,7 +9,7 @@ namespace Example
     {
         private static void RegisterMui()
         {
-            // mui-string code [default] -> the string from part 004's resources
+            // mui-string code [default] -> the string from EltaVio.SmartBrowser.Mui's resources
             Commands["mui-string"] = args =>
                 Console.WriteLine(SmartBrowserMui.GetString(args[0], args.Length > 1 ? args[1] : ""));
             // mui-format name argument ... -> the string from this program's resources, formatted
