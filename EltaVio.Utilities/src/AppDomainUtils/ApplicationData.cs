@@ -48,8 +48,7 @@ namespace EltaVio.Utilities.AppDomainUtils
       subProductFolder = ConfigAppDomain.GetValue( "ApplicationData_SubProductG37_HACK", subProductFolder );
 
       var combFolder = Path.Combine( productFolder, subProductFolder );
-      var resultFolder = Path.Combine( dataPath, combFolder );
-      return resultFolder;
+      return Path.Combine( dataPath, combFolder );
     }
 
     public static string GetFolderInApplicationDataAndToolFolder( string folderName,
@@ -86,8 +85,7 @@ namespace EltaVio.Utilities.AppDomainUtils
     public static string GetApplicationDataAndToolFolder( string t4rName, string toolWithVersionName )
     {
       var appData = Environment.GetFolderPath( Environment.SpecialFolder.ApplicationData );
-      var combFolder = Path.Combine( appData, t4rName, toolWithVersionName );
-      return combFolder;
+      return Path.Combine( appData, t4rName, toolWithVersionName );
     }
 
     /// <summary>
@@ -102,8 +100,7 @@ namespace EltaVio.Utilities.AppDomainUtils
 
       productFolder = ConfigAppDomain.GetValue( "ApplicationData_ProductG37", productFolder );
 
-      var combFolder = Path.Combine( dataPath, productFolder );
-      return combFolder;
+      return Path.Combine( dataPath, productFolder );
     }
 
     /// <summary>
@@ -179,14 +176,14 @@ namespace EltaVio.Utilities.AppDomainUtils
             }
             catch( Exception )
             {
-              var AddIndex = 1;
+              var index = 1;
               do
               {
                 // The index is built from the caller's FileName, not the split name. If FileName
                 // held subfolders, only its last part's name and extension are used.
-                var withIndex = Path.GetFileNameWithoutExtension( FileName ) + AddIndex + Path.GetExtension( FileName );
+                var withIndex = Path.GetFileNameWithoutExtension( FileName ) + index + Path.GetExtension( FileName );
                 fullPath = Path.Combine( combFolder, withIndex );
-                AddIndex++;
+                index++;
               }
               while( File.Exists( fullPath ) );
             }
@@ -198,12 +195,12 @@ namespace EltaVio.Utilities.AppDomainUtils
           {
             // The existing file is kept and an unused name is returned. Nothing is created here,
             // so two callers can both get the same name.
-            var AddIndex = 1;
+            var index = 1;
             do
             {
-              var withIndex = Path.GetFileNameWithoutExtension( FileName ) + AddIndex + Path.GetExtension( FileName );
+              var withIndex = Path.GetFileNameWithoutExtension( FileName ) + index + Path.GetExtension( FileName );
               fullPath = Path.Combine( combFolder, withIndex );
-              AddIndex++;
+              index++;
             }
             while( File.Exists( fullPath ) );
 
@@ -283,12 +280,12 @@ namespace EltaVio.Utilities.AppDomainUtils
             }
             catch( Exception )
             {
-              var AddIndex = 1;
+              var index = 1;
               do
               {
-                var withIndex = Path.GetFileNameWithoutExtension( FileName ) + AddIndex + Path.GetExtension( FileName );
+                var withIndex = Path.GetFileNameWithoutExtension( FileName ) + index + Path.GetExtension( FileName );
                 fullPath = Path.Combine( Folder, withIndex );
-                AddIndex++;
+                index++;
               }
               while( File.Exists( fullPath ) );
             }
@@ -298,12 +295,12 @@ namespace EltaVio.Utilities.AppDomainUtils
           }
           case FileExistsAction.AddIndex:
           {
-            var AddIndex = 1;
+            var index = 1;
             do
             {
-              var withIndex = Path.GetFileNameWithoutExtension( FileName ) + AddIndex + Path.GetExtension( FileName );
+              var withIndex = Path.GetFileNameWithoutExtension( FileName ) + index + Path.GetExtension( FileName );
               fullPath = Path.Combine( Folder, withIndex );
-              AddIndex++;
+              index++;
             }
             while( File.Exists( fullPath ) );
 
@@ -387,12 +384,12 @@ namespace EltaVio.Utilities.AppDomainUtils
             }
             catch( Exception )
             {
-              var AddIndex = 1;
+              var index = 1;
               do
               {
-                var withIndex = Path.GetFileNameWithoutExtension( FileName ) + AddIndex + Path.GetExtension( FileName );
+                var withIndex = Path.GetFileNameWithoutExtension( FileName ) + index + Path.GetExtension( FileName );
                 fullPath = Path.Combine( combFolder, withIndex );
-                AddIndex++;
+                index++;
               }
               while( File.Exists( fullPath ) );
             }
@@ -402,12 +399,12 @@ namespace EltaVio.Utilities.AppDomainUtils
           }
           case FileExistsAction.AddIndex:
           {
-            var AddIndex = 1;
+            var index = 1;
             do
             {
-              var withIndex = Path.GetFileNameWithoutExtension( FileName ) + AddIndex + Path.GetExtension( FileName );
+              var withIndex = Path.GetFileNameWithoutExtension( FileName ) + index + Path.GetExtension( FileName );
               fullPath = Path.Combine( combFolder, withIndex );
-              AddIndex++;
+              index++;
             }
             while( File.Exists( fullPath ) );
 
@@ -524,12 +521,12 @@ namespace EltaVio.Utilities.AppDomainUtils
             }
             catch( Exception )
             {
-              var AddIndex = 1;
+              var index = 1;
               do
               {
-                var withIndex = Path.GetFileNameWithoutExtension( FileName ) + AddIndex + Path.GetExtension( FileName );
+                var withIndex = Path.GetFileNameWithoutExtension( FileName ) + index + Path.GetExtension( FileName );
                 fullPath = Path.Combine( folder, withIndex );
-                AddIndex++;
+                index++;
               }
               while( File.Exists( fullPath ) );
             }
@@ -539,12 +536,12 @@ namespace EltaVio.Utilities.AppDomainUtils
           }
           case FileExistsAction.AddIndex:
           {
-            var AddIndex = 1;
+            var index = 1;
             do
             {
-              var withIndex = Path.GetFileNameWithoutExtension( FileName ) + AddIndex + Path.GetExtension( FileName );
+              var withIndex = Path.GetFileNameWithoutExtension( FileName ) + index + Path.GetExtension( FileName );
               fullPath = Path.Combine( folder, withIndex );
-              AddIndex++;
+              index++;
             }
             while( File.Exists( fullPath ) );
 
@@ -680,8 +677,7 @@ namespace EltaVio.Utilities.AppDomainUtils
 
     public static string GetFilePath( string sFileName )
     {
-      var fileName = GetFileName( sFileName, false );
-      return fileName;
+      return GetFileName( sFileName, false );
     }
 
     public static void RenameFile( string pathOld, string pathNew )
@@ -777,30 +773,30 @@ namespace EltaVio.Utilities.AppDomainUtils
       // Removing first also clears the legacy unprefixed and "T4R " entries, so only the "T4B "
       // entry remains.
       RemoveFromLibraryPath( application, displayName );
-      var libraryPahts = application.ControlledApplication.GetLibraryPaths();
+      var libraryPaths = application.ControlledApplication.GetLibraryPaths();
       displayName = "T4B " + displayName;
-      var founded = false;
-      foreach( var libraryPath1 in libraryPahts )
+      var found = false;
+      foreach( var entry in libraryPaths )
       {
-        if( libraryPath1.Key.Equals( displayName ) )
+        if( entry.Key.Equals( displayName ) )
         {
-          if( ! libraryPath1.Value.Equals( libraryPath ) )
+          if( ! entry.Value.Equals( libraryPath ) )
           {
             // Changing the dictionary here is safe only because the loop breaks right after.
-            libraryPahts.Remove( libraryPath1 );
-            libraryPahts.Add( displayName, libraryPath );
-            application.ControlledApplication.SetLibraryPaths( libraryPahts );
+            libraryPaths.Remove( entry );
+            libraryPaths.Add( displayName, libraryPath );
+            application.ControlledApplication.SetLibraryPaths( libraryPaths );
           }
 
-          founded = true;
+          found = true;
           break;
         }
       }
 
-      if( ! founded )
+      if( ! found )
       {
-        libraryPahts.Add( displayName, libraryPath );
-        application.ControlledApplication.SetLibraryPaths( libraryPahts );
+        libraryPaths.Add( displayName, libraryPath );
+        application.ControlledApplication.SetLibraryPaths( libraryPaths );
       }
     }
 
@@ -813,34 +809,34 @@ namespace EltaVio.Utilities.AppDomainUtils
     {
       try
       {
-        var libraryPahts = application.ControlledApplication.GetLibraryPaths();
+        var libraryPaths = application.ControlledApplication.GetLibraryPaths();
         var fullDisplayName = "T4B " + displayName;
         var changed = false;
         // All three name forms are checked, so entries from any prefix are removed. The host is
         // updated only when something changed.
-        if( libraryPahts.ContainsKey( displayName ) )
+        if( libraryPaths.ContainsKey( displayName ) )
         {
-          libraryPahts.Remove( displayName );
+          libraryPaths.Remove( displayName );
           changed = true;
         }
 
-        if( libraryPahts.ContainsKey( fullDisplayName ) )
+        if( libraryPaths.ContainsKey( fullDisplayName ) )
         {
-          libraryPahts.Remove( fullDisplayName );
+          libraryPaths.Remove( fullDisplayName );
           changed = true;
         }
 
         fullDisplayName = "T4R " + displayName;
 
-        if( libraryPahts.ContainsKey( fullDisplayName ) )
+        if( libraryPaths.ContainsKey( fullDisplayName ) )
         {
-          libraryPahts.Remove( fullDisplayName );
+          libraryPaths.Remove( fullDisplayName );
           changed = true;
         }
 
         if( changed )
         {
-          application.ControlledApplication.SetLibraryPaths( libraryPahts );
+          application.ControlledApplication.SetLibraryPaths( libraryPaths );
         }
       }
       catch

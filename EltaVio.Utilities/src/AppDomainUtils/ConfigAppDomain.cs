@@ -10,7 +10,7 @@ namespace EltaVio.Utilities.AppDomainUtils
   {
     public static string GetComponentLibaryPathToMetricOrImperial()
     {
-      return GetValue( "PelreLiaRevitBidExtentionsG37.LibraryPathFull", "" ).ToString();
+      return GetValue( "PelreLiaRevitBidExtentionsG37.LibraryPathFull", "" );
     }
 
     public static void SetComponentLibaryPath( string path )
@@ -26,7 +26,7 @@ namespace EltaVio.Utilities.AppDomainUtils
 
     public static string GetComponentLibaryPath()
     {
-      return GetValue( "PelreLiaRevitBidExtentionsG37.LibraryPath", "" ).ToString();
+      return GetValue( "PelreLiaRevitBidExtentionsG37.LibraryPath", "" );
     }
 
     public static void SetComponentLibaryPathDomain( string path )
@@ -44,7 +44,7 @@ namespace EltaVio.Utilities.AppDomainUtils
     {
       try
       {
-        return GetValue( "EltaVio.Domain.LibraryPath", "" ).ToString();
+        return GetValue( "EltaVio.Domain.LibraryPath", "" );
       }
       catch
       {
@@ -57,7 +57,7 @@ namespace EltaVio.Utilities.AppDomainUtils
     {
       try
       {
-        return GetValue( "Ac.Domain.DataFolderPath", "" ).ToString();
+        return GetValue( "Ac.Domain.DataFolderPath", "" );
       }
       catch
       {
@@ -178,7 +178,7 @@ namespace EltaVio.Utilities.AppDomainUtils
 
     public static string GetComponentDisplayName()
     {
-      return GetValue( "PelreLiaRevitBidExtentionsG37.ComponentDisplayName", "" ).ToString();
+      return GetValue( "PelreLiaRevitBidExtentionsG37.ComponentDisplayName", "" );
     }
 
     public static void SetActiveFunction( string value )
@@ -188,12 +188,12 @@ namespace EltaVio.Utilities.AppDomainUtils
 
     public static string GetActiveFunction()
     {
-      return GetValue( "PelreLiaRevitBidExtentionsG37.ActiveFunction", "" ).ToString();
+      return GetValue( "PelreLiaRevitBidExtentionsG37.ActiveFunction", "" );
     }
 
     public static string GetComponentName()
     {
-      return GetValue( "PelreLiaRevitBidExtentionsG37.ComponentName", "tools4revit" ).ToString();
+      return GetValue( "PelreLiaRevitBidExtentionsG37.ComponentName", "tools4revit" );
     }
 
     public static void SetDisplayVersion( string displayVersion )
@@ -203,7 +203,7 @@ namespace EltaVio.Utilities.AppDomainUtils
 
     public static string GetDisplayVersion()
     {
-      return GetValue( "PelreLiaRevitBidExtentionsG37.DisplayVersion", "" ).ToString();
+      return GetValue( "PelreLiaRevitBidExtentionsG37.DisplayVersion", "" );
     }
 
     public static void SetComponentProgramDataForlder( string programDataForlder )
@@ -213,7 +213,7 @@ namespace EltaVio.Utilities.AppDomainUtils
 
     public static string GetComponentProgramDataForlder()
     {
-      return GetValue( "PelreLiaRevitBidExtentionsG37.ProgramDataForlder", "" ).ToString();
+      return GetValue( "PelreLiaRevitBidExtentionsG37.ProgramDataForlder", "" );
     }
 
     /// <summary>

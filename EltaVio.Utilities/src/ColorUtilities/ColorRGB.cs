@@ -17,10 +17,10 @@ namespace EltaVio.Utilities.ColorUtilities
     /// </summary>
     public ColorRGB()
     {
-      this.R = (Byte)255;
-      this.G = (Byte)255;
-      this.B = (Byte)255;
-      this.A = (Byte)255;
+      this.R = 255;
+      this.G = 255;
+      this.B = 255;
+      this.A = 255;
     }
 
     public ColorRGB(System.Drawing.Color value)
@@ -32,8 +32,7 @@ namespace EltaVio.Utilities.ColorUtilities
     }
     static public implicit operator System.Drawing.Color(ColorRGB rgb)
     {
-      System.Drawing.Color c = System.Drawing.Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
-      return c;
+      return System.Drawing.Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
     }
     static public explicit operator ColorRGB(System.Drawing.Color c)
     {
