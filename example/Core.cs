@@ -73,7 +73,7 @@ namespace Example
             // failures kind:attempts ... (kind: cannot-make-type or other) -> what the swallower tells the host
             Commands["failures"] = args =>
             {
-                var accessor = new FailuresAccessor("Example transaction");
+                var accessor = new FailuresAccessor();
                 foreach (var failure in args.Select(a => a.Split(':')))
                 {
                     var id = failure[0] == "cannot-make-type" ? BuiltInFailures.FamilyFailures.CannotMakeTypeCB : new FailureDefinitionId(Guid.NewGuid());

@@ -10,7 +10,7 @@ namespace Tests
     {
         private static FailureProcessingResult Preprocess(params (FailureDefinitionId Id, int Attempts)[] failures)
         {
-            var accessor = new FailuresAccessor("test");
+            var accessor = new FailuresAccessor();
             foreach (var failure in failures)
                 accessor.AddFailure(new FailureMessageAccessor(failure.Id), new FailureResolutionType[failure.Attempts]);
             return new CantReplaceWarningSwallower().PreprocessFailures(accessor);

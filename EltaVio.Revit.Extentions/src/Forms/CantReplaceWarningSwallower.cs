@@ -1,12 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
-#region Namespaces
-
-using System.Collections.Generic;
-
-#endregion
-
 namespace EltaVio.Revit.Extentions.Forms;
 
 /// <summary>
@@ -22,17 +16,8 @@ public class CantReplaceWarningSwallower :
     public FailureProcessingResult PreprocessFailures(
         FailuresAccessor failuresAccessor)
     {
-        var resolutions =
-            new List<FailureResolutionType>();
-
-        var messages =
-            new List<FailureMessageAccessor>();
-
         var failureMessages =
             failuresAccessor.GetFailureMessages();
-
-        var transName =
-            failuresAccessor.GetTransactionName();
 
         foreach (var failure in failureMessages)
         {

@@ -74,15 +74,9 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly List<FailureMessageAccessor> _messages = new List<FailureMessageAccessor>();
         private readonly Dictionary<FailureMessageAccessor, IList<FailureResolutionType>> _attempts =
             new Dictionary<FailureMessageAccessor, IList<FailureResolutionType>>();
-
-        public FailuresAccessor(string transactionName)
-        {
-            _transactionName = transactionName;
-        }
 
         /// <summary>
         /// Records a failure of the transaction with the resolutions already tried on it.
@@ -96,11 +90,6 @@ namespace Autodesk.Revit.DB
         public IList<FailureMessageAccessor> GetFailureMessages()
         {
             return _messages;
-        }
-
-        public string GetTransactionName()
-        {
-            return _transactionName;
         }
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure)
