@@ -162,7 +162,7 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms
         /// The caption depends on GLOBAL_STATE when the object is built, so an instance made before
         /// the host changes keeps the old caption.
         /// </summary>
-        public TreeNodesInfoVM() : base()
+        public TreeNodesInfoVM()
         {
             _wallFraming.DisplayName = GLOBAL_STATE.GetFrameHostString() + " " + FramingLocalizationUtils.GetString("globalCaptionFraming");
             if (GLOBAL_STATE.IsRoof())
@@ -276,19 +276,19 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms
             // This prepends the prefix to each node's current preview name. Example:
             // "OpeningFrame" becomes "FloorOpeningFrame". It must run after every line that sets a
             // preview name, or the prefix would be lost.
-            var askPrefix = "Floor";
-            res.WallFraming.PreviewResourceImage = askPrefix + res.WallFraming.PreviewResourceImage;
-            res.WindowFraming.PreviewResourceImage = askPrefix + res.WindowFraming.PreviewResourceImage;
-            res.DoorFraming.PreviewResourceImage = askPrefix + res.DoorFraming.PreviewResourceImage;
-            res.OpeningFraming.PreviewResourceImage = askPrefix + res.OpeningFraming.PreviewResourceImage;
-            res.LConnection.PreviewResourceImage = askPrefix + res.LConnection.PreviewResourceImage;
-            res.TConnection.PreviewResourceImage = askPrefix + res.TConnection.PreviewResourceImage;
-            res.FConnection.PreviewResourceImage = askPrefix + res.FConnection.PreviewResourceImage;
-            res.VConnection.PreviewResourceImage = askPrefix + res.VConnection.PreviewResourceImage;
-            res.Ridge.PreviewResourceImage = askPrefix + res.Ridge.PreviewResourceImage;
-            res.Nogging.PreviewResourceImage = askPrefix + res.Nogging.PreviewResourceImage;
-            res.Nogging2.PreviewResourceImage = askPrefix + res.Nogging2.PreviewResourceImage;
-            res.VerticalNogging.PreviewResourceImage = askPrefix + res.VerticalNogging.PreviewResourceImage;
+            var prefix = "Floor";
+            res.WallFraming.PreviewResourceImage = prefix + res.WallFraming.PreviewResourceImage;
+            res.WindowFraming.PreviewResourceImage = prefix + res.WindowFraming.PreviewResourceImage;
+            res.DoorFraming.PreviewResourceImage = prefix + res.DoorFraming.PreviewResourceImage;
+            res.OpeningFraming.PreviewResourceImage = prefix + res.OpeningFraming.PreviewResourceImage;
+            res.LConnection.PreviewResourceImage = prefix + res.LConnection.PreviewResourceImage;
+            res.TConnection.PreviewResourceImage = prefix + res.TConnection.PreviewResourceImage;
+            res.FConnection.PreviewResourceImage = prefix + res.FConnection.PreviewResourceImage;
+            res.VConnection.PreviewResourceImage = prefix + res.VConnection.PreviewResourceImage;
+            res.Ridge.PreviewResourceImage = prefix + res.Ridge.PreviewResourceImage;
+            res.Nogging.PreviewResourceImage = prefix + res.Nogging.PreviewResourceImage;
+            res.Nogging2.PreviewResourceImage = prefix + res.Nogging2.PreviewResourceImage;
+            res.VerticalNogging.PreviewResourceImage = prefix + res.VerticalNogging.PreviewResourceImage;
             // Brace keeps its preview name without the prefix.
             res.Brace.PreviewResourceImage = res.Brace.PreviewResourceImage;
             return res;
@@ -337,19 +337,19 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms
             res.VConnection.IsVisible = false;
             res.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
             // Example: "Nogging" becomes "RoofNogging".
-            var askPrefix = "Roof";
-            res.WallFraming.PreviewResourceImage = askPrefix + res.WallFraming.PreviewResourceImage;
-            res.WindowFraming.PreviewResourceImage = askPrefix + res.WindowFraming.PreviewResourceImage;
-            res.DoorFraming.PreviewResourceImage = askPrefix + res.DoorFraming.PreviewResourceImage;
-            res.OpeningFraming.PreviewResourceImage = askPrefix + res.OpeningFraming.PreviewResourceImage;
-            res.LConnection.PreviewResourceImage = askPrefix + res.LConnection.PreviewResourceImage;
-            res.TConnection.PreviewResourceImage = askPrefix + res.TConnection.PreviewResourceImage;
-            res.FConnection.PreviewResourceImage = askPrefix + res.FConnection.PreviewResourceImage;
-            res.VConnection.PreviewResourceImage = askPrefix + res.VConnection.PreviewResourceImage;
-            res.Ridge.PreviewResourceImage = askPrefix + res.Ridge.PreviewResourceImage;
-            res.Nogging.PreviewResourceImage = askPrefix + res.Nogging.PreviewResourceImage;
-            res.Nogging2.PreviewResourceImage = askPrefix + res.Nogging2.PreviewResourceImage;
-            res.VerticalNogging.PreviewResourceImage = askPrefix + res.VerticalNogging.PreviewResourceImage;
+            var prefix = "Roof";
+            res.WallFraming.PreviewResourceImage = prefix + res.WallFraming.PreviewResourceImage;
+            res.WindowFraming.PreviewResourceImage = prefix + res.WindowFraming.PreviewResourceImage;
+            res.DoorFraming.PreviewResourceImage = prefix + res.DoorFraming.PreviewResourceImage;
+            res.OpeningFraming.PreviewResourceImage = prefix + res.OpeningFraming.PreviewResourceImage;
+            res.LConnection.PreviewResourceImage = prefix + res.LConnection.PreviewResourceImage;
+            res.TConnection.PreviewResourceImage = prefix + res.TConnection.PreviewResourceImage;
+            res.FConnection.PreviewResourceImage = prefix + res.FConnection.PreviewResourceImage;
+            res.VConnection.PreviewResourceImage = prefix + res.VConnection.PreviewResourceImage;
+            res.Ridge.PreviewResourceImage = prefix + res.Ridge.PreviewResourceImage;
+            res.Nogging.PreviewResourceImage = prefix + res.Nogging.PreviewResourceImage;
+            res.Nogging2.PreviewResourceImage = prefix + res.Nogging2.PreviewResourceImage;
+            res.VerticalNogging.PreviewResourceImage = prefix + res.VerticalNogging.PreviewResourceImage;
             res.Brace.PreviewResourceImage = res.Brace.PreviewResourceImage;
             return res;
         }
@@ -488,34 +488,34 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms
             if (ft != FrameHostType.WallFrame)
             {
                 // Any host other than wall and roof falls back to the "Floor" folders.
-                var askPrefix = "Floor";
+                var prefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    askPrefix = "Roof";
+                    prefix = "Roof";
                 }
                 // Example: RoofFrame gives "...\Tree\Roof_Flooring\Common_Settings.png".
-                res.CommonSettings.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\"+ askPrefix+ "_Flooring\\Common_Settings.png";
+                res.CommonSettings.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\"+ prefix+ "_Flooring\\Common_Settings.png";
                 res.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-                res.WallFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\Wall_Framing.png";
-                res.WindowFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\Window_Framing.png";
+                res.WallFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\Wall_Framing.png";
+                res.WindowFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\Window_Framing.png";
                 res.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-                res.DoorFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\Door_Framing.png";
+                res.DoorFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\Door_Framing.png";
                 res.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-                res.OpeningFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\Opening_Framing.png";
+                res.OpeningFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\Opening_Framing.png";
                 res.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-                res.LConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\L_Connections.png";
-                res.TConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\T_Connections.png";
-                res.FConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\Free_End_Connection.png";
-                res.VConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\V_Connections.png";
-                res.Ridge.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\Ridge.png";
+                res.LConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\L_Connections.png";
+                res.TConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\T_Connections.png";
+                res.FConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\Free_End_Connection.png";
+                res.VConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\V_Connections.png";
+                res.Ridge.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\Ridge.png";
                 res.Nogging.PreviewResourceImage = "LogOpeningFrame";
-                res.Nogging.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\Common_Settings.png"; 
+                res.Nogging.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\Common_Settings.png"; 
                 res.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                res.Nogging2.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\Common_Settings.png";
+                res.Nogging2.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\Common_Settings.png";
                 res.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                res.VerticalNogging.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\FLFlooring.png";
+                res.VerticalNogging.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\FLFlooring.png";
                 res.Nogging2.DisplayName= "Flooring";
-                res.Brace.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Flooring\\Bracing.png";
+                res.Brace.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Flooring\\Bracing.png";
                 res.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 res.WallFraming.IsVisible = true;
                 res.WindowFraming.IsVisible = true;
@@ -538,9 +538,9 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms
 
                 // These three icons come from the plain frame folder, for example
                 // "FloorFrame\AddVer.png", not from the "_Flooring" folder.
-                res.VerAdditionalElements.ResourceImage =@"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\"+askPrefix+"Frame\\AddVer.png";
-                res.HorAdditionalElements.ResourceImage =@"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "Frame\\AddHor.png";
-                res.CutOpenings.ResourceImage =@"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "Frame\\CutOpenings.png";
+                res.VerAdditionalElements.ResourceImage =@"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\"+prefix+"Frame\\AddVer.png";
+                res.HorAdditionalElements.ResourceImage =@"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "Frame\\AddHor.png";
+                res.CutOpenings.ResourceImage =@"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "Frame\\CutOpenings.png";
 
             }
             else
@@ -629,27 +629,27 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms
             res.VConnection.PreviewResourceImage = "BattenOpeningFrame";
             if (ft != FrameHostType.WallFrame)
             {
-                var askPrefix = "Floor";
+                var prefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    askPrefix = "Roof";
+                    prefix = "Roof";
                 }
-                res.CommonSettings.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Common_Settings.png";
-                res.WallFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Wall_Framing.png";
-                res.WindowFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Window_Framing.png";
-                res.DoorFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Door_Framing.png";
-                res.OpeningFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Opening_Framing.png";
-                res.LConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\L_Connections.png";
-                res.TConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\T_Connections.png";
-                res.FConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Free_End_Connection.png";
-                res.VConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\V_Connections.png";
-                res.Ridge.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Ridge.png";
-                res.Nogging.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Noging.png";
-                res.Nogging2.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Noging.png";
+                res.CommonSettings.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Common_Settings.png";
+                res.WallFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Wall_Framing.png";
+                res.WindowFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Window_Framing.png";
+                res.DoorFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Door_Framing.png";
+                res.OpeningFraming.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Opening_Framing.png";
+                res.LConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\L_Connections.png";
+                res.TConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\T_Connections.png";
+                res.FConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Free_End_Connection.png";
+                res.VConnection.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\V_Connections.png";
+                res.Ridge.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Ridge.png";
+                res.Nogging.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Noging.png";
+                res.Nogging2.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Noging.png";
                 // The vertical nogging icon comes from the plain frame folder, not from the
                 // "_Batten" folder.
-                res.VerticalNogging.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "Frame\\ContinuousNoging.png";
-                res.Brace.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + askPrefix + "_Batten\\Bracing.png";
+                res.VerticalNogging.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "Frame\\ContinuousNoging.png";
+                res.Brace.ResourceImage = @"pack://application:,,,/EltaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + prefix + "_Batten\\Bracing.png";
 
                 res.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                 res.Nogging.DisplayName = "Batten";

@@ -8,7 +8,6 @@ using EltaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using EltaVio.Wpf.Extensions;
 using EltaVio.Wpf.Preload;
 using XamlImage = EltaVio.Wpf.Styles.Controls.XamlImage;
-using EltaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
 
 namespace EltaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 {

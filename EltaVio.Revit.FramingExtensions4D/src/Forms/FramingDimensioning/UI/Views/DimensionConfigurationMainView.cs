@@ -3,7 +3,6 @@ using System.Windows;
 using EltaVio.Common.UI.ViewInitialization;
 using EltaVio.Common.UI.ViewInitialization.ViewInitiliazers;
 using EltaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-using EltaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
 using EltaVio.Wpf.Preload;
 
 namespace EltaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
