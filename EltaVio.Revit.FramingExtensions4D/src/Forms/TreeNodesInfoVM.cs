@@ -1094,9 +1094,9 @@ namespace EltaVio.Revit.FramingExtensions4D.Forms
                                                         {
                                                             c.DisplayName = subTabName + ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nginfoSub.Index);
                                                         }
-                                                        else if (c is ViewModel.Noggings.NoggingBlockVm c1)
+                                                        else if (c is ViewModel.Noggings.NoggingBlockVm blockSub)
                                                         {
-                                                            c.DisplayName = subTabName + c1.GetIndexString();
+                                                            c.DisplayName = subTabName + blockSub.GetIndexString();
                                                         }
                                                         else
                                                         {
