@@ -59,12 +59,12 @@ namespace EltaVio.Revit.FramingExtensions4D.Classes.WorkShop
                                     onlyName = onlyName + " ";
 
                                 // Preparing new name
-                                tryName = onlyName + i.ToString();
+                                tryName = onlyName + i;
                             }
                             catch
                             {
                                 // Prepare next name if previous caused exception
-                                tryName = name + i.ToString();
+                                tryName = name + i;
                             }
                         }
                     }
