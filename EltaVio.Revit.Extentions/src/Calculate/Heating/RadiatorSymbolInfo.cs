@@ -2,9 +2,9 @@ using Autodesk.Revit.DB;
 
 namespace EltaVio.Revit.Extentions.Calculate.Heating
 {
-    //
-    // 摘要:
-    //     记录一个散热器符号
+    /// <summary>
+    /// 记录一个散热器符号
+    /// </summary>
     public class RadiatorSymbolInfo
     {
         /// <summary>
